@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Permissions;
 
 [assembly : AssemblyCompany ("Northwind Systems Inc")]
-[assembly : AssemblyKeyFile ("$OUTPUT_BINARY$/Installed/SgKey.key")]
 
 [assembly : SecurityPermission (SecurityAction.RequestMinimum, SkipVerification = true, Execution = true)]
 [assembly : PermissionSet (SecurityAction.RequestMinimum, Name = "FullTrust")]
