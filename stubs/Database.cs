@@ -88,7 +88,17 @@ namespace Melnovo.Core.Database
 
         internal string Get(string name) => mAttributes.TryGetValue(name, out string value) ? value : string.Empty;
 
-        internal void Set(string name, string value) => mAttributes[name] = value ?? string.Empty;
+        /// <summary>
+        /// Sets an attribute; the null element, where an element is missing or was deleted, takes no writes.
+        /// </summary>
+        internal void Set(string name, string value)
+        {
+            if (!IsValid)
+            {
+                throw new System.InvalidOperationException("The element is not in the database.");
+            }
+            mAttributes[name] = value ?? string.Empty;
+        }
 
         internal IEnumerable<DbElement> Descendants() => Members.SelectMany(member => new[] { member }.Concat(member.Descendants()));
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Example;
 using Melnovo.ApplicationFramework;
 using Melnovo.ApplicationFramework.Presentation;
@@ -103,6 +104,18 @@ namespace RevisionControlAddin.Tests
         public static void SaveAndReload()
         {
             DbStore.Save();
+            DbStore.Load(mPath);
+        }
+
+        /// <summary>
+        /// Loads the database again without the element, as after another user deleted it.
+        /// </summary>
+        public static void Delete(string reference)
+        {
+            DbStore.Save();
+            XElement database = XElement.Load(mPath);
+            database.Descendants().Single(element => (string)element.Attribute("REF") == reference).Remove();
+            database.Save(mPath);
             DbStore.Load(mPath);
         }
 

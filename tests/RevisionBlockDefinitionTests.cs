@@ -85,6 +85,21 @@ namespace RevisionControlAddin.Tests
         }
 
         [Fact]
+        public void AFailedSaveShowsItsMessageAndKeepsTheDialogOpen()
+        {
+            Host.Start();
+
+            Host.Execute("=40/1", Host.BlockDefinitionCommand,
+                dialog =>
+                {
+                    Host.Delete("=40/1");
+                    dialog.ClickButton("btnOK");
+                },
+                Host.CloseMessageBox,
+                dialog => dialog.ClickButton("btnCancel"));
+        }
+
+        [Fact]
         public void AnUntickedLimitSavesZeroAndColumnsWithNoAttributeOfferedAreLeftOut()
         {
             Host.Start();

@@ -82,6 +82,21 @@ namespace RevisionControlAddin.Tests
         }
 
         [Fact]
+        public void AFailedSaveShowsItsMessageAndKeepsTheDialogOpen()
+        {
+            Host.Start();
+
+            Host.Execute("=20/1", Host.ConfigurationCommand,
+                dialog =>
+                {
+                    Host.Delete("=20/1");
+                    dialog.ClickButton("btnOK");
+                },
+                Host.CloseMessageBox,
+                dialog => dialog.ClickButton("btnCancel"));
+        }
+
+        [Fact]
         public void TheStatusListFollowsTheElementTypesChosenWithOkNotWithCancel()
         {
             Host.Start();

@@ -412,8 +412,9 @@ namespace Melnovo.RevisionControlAddin
             this.PopulateAvailableAttributesComboBox(selectedStatusDefinition);
           }
         }
-        catch
+        catch (Exception ex)
         {
+          MessageBox.Show(ex.Message, TitleRevisionBlockDefinition, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         finally
         {
@@ -590,8 +591,9 @@ namespace Melnovo.RevisionControlAddin
           Close();
         }
       }
-      catch
+      catch (Exception ex)
       {
+        MessageBox.Show("The revision block definition could not be saved. " + ex.Message, TitleRevisionBlockDefinition, MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
     }
 

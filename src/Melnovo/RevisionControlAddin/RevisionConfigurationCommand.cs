@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using Melnovo.Core.Database;
 using Melnovo.ApplicationFramework;
 using Melnovo.ApplicationFramework.Presentation;
@@ -22,21 +23,22 @@ namespace Melnovo.RevisionControlAddin
 
             DbElement vDbElement = CurrentElement.Element;
             // The reference is read before the try block, so an error from GetAsString is not
-            // caught by the empty catch.
+            // caught below.
             string vRef = vDbElement.GetAsString(DbAttributeInstance.REF);
             try
             {
 
-                // Any exception from building or showing the dialog is swallowed here, so a
-                // failure leaves the user with no dialog and no message.
+                // Any exception from building or showing the dialog is shown in a message.
                 vForm = new RevisionConfigurationForm(vRef);
                 vForm.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Revision Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
+                vForm?.Dispose();
                 vForm = null;
             }
         }

@@ -493,9 +493,9 @@ namespace Melnovo.RevisionControlAddin
                         OnStatusDefinitionSelected(selectedStatusDefinition);
                     }
                 }
-                catch 
+                catch (Exception ex)
                 {
-                    // Ignore any exceptions on controls that haven't been fully initialized.
+                    MessageBox.Show(ex.Message, TitleRevisionConfiguration, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -534,8 +534,8 @@ namespace Melnovo.RevisionControlAddin
             try
             {
                 // Steps run in this order: validate, copy the control values into the
-                // configuration, save, close. Any exception is swallowed, so the dialog stays open
-                // and nothing is reported.
+                // configuration, save, close. Any exception is shown in a message, and the dialog
+                // stays open.
                 if (ValidateConfiguration())
                 {
                     UpdateDefinitionFromUI();
@@ -543,8 +543,9 @@ namespace Melnovo.RevisionControlAddin
                     Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("The revision configuration could not be saved. " + ex.Message, TitleRevisionConfiguration, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -695,20 +696,23 @@ namespace Melnovo.RevisionControlAddin
                 // The selector receives a copy of the current types in an ArrayList, not the array
                 // itself.
                 ArrayList ElementTypes = new ArrayList(mSelectedElementTypes);
-                ElementTypesSelector dlg = new ElementTypesSelector(ElementTypes);
-                dlg.ShowDialog();
-                // The result is taken after the dialog closes, whatever button closed it. It must
-                // contain only DbElementType items, or ToArray throws and the catch leaves the old
-                // selection in place.
-                mSelectedElementTypes = (DbElementType[])dlg.SelectedTypes.ToArray(typeof(DbElementType));
+                using (ElementTypesSelector dlg = new ElementTypesSelector(ElementTypes))
+                {
+                    dlg.ShowDialog();
+                    // The result is taken after the dialog closes, whatever button closed it. It must
+                    // contain only DbElementType items, or ToArray throws and the catch leaves the old
+                    // selection in place.
+                    mSelectedElementTypes = (DbElementType[])dlg.SelectedTypes.ToArray(typeof(DbElementType));
+                }
                 PopulateSelectedElementTypes();
                 // Changing the element types rebuilds the status list. That in turn rebuilds the
                 // state and block lists, and a stored status no longer offered for the new types
                 // is deselected.
                 PopulateStatusDefinitionsList();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, TitleRevisionConfiguration, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

@@ -59,16 +59,19 @@ namespace Melnovo.RevisionControlAddin
             // be a revision block definition.
             DbElement gRef = CurrentElement.Element;
             string refStr = gRef.GetAsString(DbAttributeInstance.REF);
-            // Any failure while building or showing the dialog is swallowed, so the command ends
-            // silently with no message.
+            // Any failure while building or showing the dialog is shown in a message.
             try
             {
                 frm = new RevisionBlockDefinitionForm(refStr);
                 frm.ShowDialog();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Revision Block Definition", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
+                frm?.Dispose();
                 frm = null;
             }
         }     

@@ -32,19 +32,20 @@ namespace Melnovo.RevisionControlAddin
 
             RevisionNumberDefinitionPersister _Persister = new RevisionNumberDefinitionPersister();
 
-            // Any exception from building or showing the dialog is swallowed, so a failure closes
-            // the command without a message.
+            // Any exception from building or showing the dialog is shown in a message.
             try
             {
                 _RevisionNumberDefinitionForm = new RevisionNumberDefinitionForm(_Persister, _CurrentMdbName);
                 
                 _RevisionNumberDefinitionForm.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Revision Number Definition", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
+                _RevisionNumberDefinitionForm?.Dispose();
                 _RevisionNumberDefinitionForm = null;
             }
 
