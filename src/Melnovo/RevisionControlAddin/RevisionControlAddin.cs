@@ -57,8 +57,8 @@ namespace Melnovo.RevisionControlAddin
             RevisionBlockDefinitionForm frm = null;
             // Relies on GetState having allowed the command, so the current element is expected to
             // be a revision block definition.
-            DbElement gRef = CurrentElement.Element;
-            string refStr = gRef.GetAsString(DbAttributeInstance.REF);
+            DbElement element = CurrentElement.Element;
+            string refStr = element.GetAsString(DbAttributeInstance.REF);
             // Any failure while building or showing the dialog is shown in a message.
             try
             {
